@@ -35,14 +35,18 @@ namespace TelerikRadMaps
                 var shpResource = Application.GetResourceStream(
                     new System.Uri(@"/TelerikRadMaps;component/ShapeFiles/coast.shp", UriKind.RelativeOrAbsolute));
                 var dbfResource = Application.GetResourceStream(
-                    new System.Uri(@" /TelerikRadMaps;component/ShapeFiles/coast.dbf", UriKind.RelativeOrAbsolute));
+                    new System.Uri(@"/TelerikRadMaps;component/ShapeFiles/coast.dbf", UriKind.RelativeOrAbsolute));
 
                 // ShapeFileReader takes the shape and attribute streams together; each element it
-                // returns becomes one item on the information layer.
-                IList<FrameworkElement> list =
-                    ShapeFileReader.Read(shpResource.Stream, dbfResource.Stream);
-                foreach (FrameworkElement element in list)
-                    this._informationLayer.Items.Add(element);
+                // returns becomes one item on the information layer. Both streams are closed afterwards.
+                using (shpResource.Stream)
+                using (dbfResource.Stream)
+                {
+                    IList<FrameworkElement> list =
+                        ShapeFileReader.Read(shpResource.Stream, dbfResource.Stream);
+                    foreach (FrameworkElement element in list)
+                        this._informationLayer.Items.Add(element);
+                }
             }
             catch { }
         }
