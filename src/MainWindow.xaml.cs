@@ -33,9 +33,9 @@ namespace TelerikRadMaps
             {
                 // using ShapeFileReader
                 var shpResource = Application.GetResourceStream(
-                    new System.Uri(@"/TelerikRadMaps;component/ShapeFiles/coast.shp", UriKind.RelativeOrAbsolute));
+                    new Uri(@"/TelerikRadMaps;component/ShapeFiles/coast.shp", UriKind.RelativeOrAbsolute));
                 var dbfResource = Application.GetResourceStream(
-                    new System.Uri(@"/TelerikRadMaps;component/ShapeFiles/coast.dbf", UriKind.RelativeOrAbsolute));
+                    new Uri(@"/TelerikRadMaps;component/ShapeFiles/coast.dbf", UriKind.RelativeOrAbsolute));
 
                 // ShapeFileReader takes the shape and attribute streams together; each element it
                 // returns becomes one item on the information layer. Both streams are closed afterwards.
