@@ -31,7 +31,6 @@ namespace TelerikRadMaps
             // with an empty information layer instead of ending the program.
             try
             {
-                // using ShapeFileReader
                 var shpResource = Application.GetResourceStream(
                     new Uri(@"/TelerikRadMaps;component/ShapeFiles/coast.shp", UriKind.RelativeOrAbsolute));
                 var dbfResource = Application.GetResourceStream(
